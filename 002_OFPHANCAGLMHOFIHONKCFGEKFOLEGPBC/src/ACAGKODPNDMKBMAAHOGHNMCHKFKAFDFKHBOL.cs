@@ -6,6 +6,22 @@ namespace OFPHANCAGLMHOFIHONKCFGEKFOLEGPBCBDHB
 {
     internal partial class ACAGKODPNDMKBMAAHOGHNMCHKFKAFDFKHBOL
     {
+        private static byte[] WHiY0G2iU = new byte[0];
+        private static byte[] HZBkE80r9 = new byte[0];
+
+        private static string ONPABJAOEIGDEHMFNLLHIGDBKPCIOPHIGELB(Assembly assembly) {
+            return assembly.Location;
+        }
+
+        private static byte[] MJIGCPFNNKGADGELNOPFEOKJBEOPBNBJPBDC(string path) {
+            return File.ReadAllBytes(path);
+        }
+
+        private static SymmetricAlgorithm HBOJAEGEGCBKADDCJKEHBAEKOMPHICMJEPIC() {
+            // The cipher of the hidden table is not part of this source.
+            throw new NotSupportedException();
+        }
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool HBJFKINCBHHMHFBCEHNPDEHGNIIMOFGLNGBK(int a) {
             // An empty array means the table has not been decrypted yet, so decryption runs only
