@@ -6,27 +6,27 @@ namespace OFPHANCAGLMHOFIHONKCFGEKFOLEGPBCBDHB
 {
     internal partial class ACAGKODPNDMKBMAAHOGHNMCHKFKAFDFKHBOL
     {
-        private static byte[] WHiY0G2iU = new byte[0];
-        private static byte[] HZBkE80r9 = new byte[0];
+        private static byte[] table = new byte[0];
+        private static byte[] assemblyBytes = new byte[0];
 
-        private static string ONPABJAOEIGDEHMFNLLHIGDBKPCIOPHIGELB(Assembly assembly) {
+        private static string GetLocation(Assembly assembly) {
             return assembly.Location;
         }
 
-        private static byte[] MJIGCPFNNKGADGELNOPFEOKJBEOPBNBJPBDC(string path) {
+        private static byte[] ReadAllBytes(string path) {
             return File.ReadAllBytes(path);
         }
 
-        private static SymmetricAlgorithm HBOJAEGEGCBKADDCJKEHBAEKOMPHICMJEPIC() {
+        private static SymmetricAlgorithm CreateCipher() {
             // The cipher of the hidden table is not part of this source.
             throw new NotSupportedException();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool HBJFKINCBHHMHFBCEHNPDEHGNIIMOFGLNGBK(int a) {
+        internal static bool HBJFKINCBHHMHFBCEHNPDEHGNIIMOFGLNGBK(int offset) {
             // An empty array means the table has not been decrypted yet, so decryption runs only
             // on the first call.
-            if (WHiY0G2iU.Length == 0) {
+            if (table.Length == 0) {
                 Assembly assembly = typeof(ACAGKODPNDMKBMAAHOGHNMCHKFKAFDFKHBOL).Assembly;
                 BinaryReader binaryReader = new BinaryReader(assembly.GetManifestResourceStream("37a8c820-1820-4fcd-a096-c14cff81a961"));
                 binaryReader.BaseStream.Position = 0L;
@@ -45,7 +45,7 @@ namespace OFPHANCAGLMHOFIHONKCFGEKFOLEGPBCBDHB
                     }
                 }
 
-                SymmetricAlgorithm symmetricAlgorithm = HBOJAEGEGCBKADDCJKEHBAEKOMPHICMJEPIC();
+                SymmetricAlgorithm symmetricAlgorithm = CreateCipher();
                 symmetricAlgorithm.Mode = CipherMode.CBC;
                 ICryptoTransform decryptor = symmetricAlgorithm.CreateDecryptor(key, iv);
                 MemoryStream memoryStream = new MemoryStream();
@@ -54,25 +54,25 @@ namespace OFPHANCAGLMHOFIHONKCFGEKFOLEGPBCBDHB
                 // FlushFinalBlock writes the last padded block before ToArray. Without it, the
                 // decrypted table would be cut short.
                 cryptoStream.FlushFinalBlock();
-                WHiY0G2iU = memoryStream.ToArray();
+                table = memoryStream.ToArray();
                 memoryStream.Close();
                 cryptoStream.Close();
                 binaryReader.Close();
             }
 
-            if (HZBkE80r9.Length == 0) {
+            if (assemblyBytes.Length == 0) {
                 Assembly assembly = typeof(ACAGKODPNDMKBMAAHOGHNMCHKFKAFDFKHBOL).Assembly;
-                HZBkE80r9 = MJIGCPFNNKGADGELNOPFEOKJBEOPBNBJPBDC(ONPABJAOEIGDEHMFNLLHIGDBKPCIOPHIGELB(assembly).ToString());
+                assemblyBytes = ReadAllBytes(GetLocation(assembly).ToString());
             }
 
-            // If a + 3 is past the end of the table, the read throws and position stays 0.
+            // If offset + 3 is past the end of the table, the read throws and position stays 0.
             int position = 0;
             try {
                 byte[] values = new byte[4];
-                values[0] = WHiY0G2iU[a];
-                values[1] = WHiY0G2iU[a + 1];
-                values[2] = WHiY0G2iU[a + 2];
-                values[3] = WHiY0G2iU[a + 3];
+                values[0] = table[offset];
+                values[1] = table[offset + 1];
+                values[2] = table[offset + 2];
+                values[3] = table[offset + 3];
                 // BitConverter reads the four bytes in the machine's byte order, which is
                 // little-endian on x86 and x64.
                 position = BitConverter.ToInt32(values, 0);
@@ -80,9 +80,9 @@ namespace OFPHANCAGLMHOFIHONKCFGEKFOLEGPBCBDHB
             catch {
             }
 
-            // A position outside HZBkE80r9 throws, and that case returns false.
+            // A position outside assemblyBytes throws, and that case returns false.
             try {
-                if (HZBkE80r9[position] == 128) {
+                if (assemblyBytes[position] == 128) {
                     return true;
                 }
             }
