@@ -62,7 +62,7 @@ namespace OFPHANCAGLMHOFIHONKCFGEKFOLEGPBCBDHB
 
             if (assemblyBytes.Length == 0) {
                 Assembly assembly = typeof(ACAGKODPNDMKBMAAHOGHNMCHKFKAFDFKHBOL).Assembly;
-                assemblyBytes = ReadAllBytes(GetLocation(assembly).ToString());
+                assemblyBytes = ReadAllBytes(GetLocation(assembly));
             }
 
             // If offset + 3 is past the end of the table, the read throws and position stays 0.
